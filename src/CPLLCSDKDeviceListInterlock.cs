@@ -14,9 +14,9 @@ namespace SOLNOTEC.SDK.Device
                                :   base( owner, device, item, number) { }
         protected override CPLLCSDKExtensionUIButtonList newList(string item, int number)
         {
-            onConsole?.Invoke($">{bbc().Name}>{item}>new list element {number}");
+            onConsole?.Invoke($">{owner().Name}>{item}>new list element {number}");
 
-            return new CPLLCSDKExtensionUIListInterlock( dvd(), dve().coverType, 100, item, number );
+            return new CPLLCSDKExtensionUIListInterlock( deviceList(), device().coverType, 100, item, number );
         }
         /// <summary>
         /// Returns an empty string, not null, when _list is not an interlock list or its Current is
@@ -29,7 +29,7 @@ namespace SOLNOTEC.SDK.Device
         /// </summary>
         public void setMode( string mode )
         {
-            onConsole?.Invoke($">{bbc().Name}>set mode {mode}");
+            onConsole?.Invoke($">{owner().Name}>set mode {mode}");
 
             ( _list as CPLLCSDKExtensionUIListInterlock )?.setMode( mode );
         }

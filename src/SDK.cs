@@ -25,9 +25,9 @@ namespace SOLNOTEC.SDK.Device
             _list = newList(item, number);
         }
         protected abstract CPLLCSDKExtensionUIButtonList newList(string item, int number);
-        protected ICPLLCOwner bbc() => _owner;
-        protected CPLLCSDKDeviceButtonList dvd() => this;
-        protected SOLNOTECListButtonsDevice dve() => _device;
+        protected ICPLLCOwner owner() => _owner;
+        protected CPLLCSDKDeviceButtonList deviceList() => this;
+        protected SOLNOTECListButtonsDevice device() => _device;
     }
 }
 namespace SOLNOTEC.SDK.Extension
